@@ -6,7 +6,6 @@ public class ItemUI : MonoBehaviour
 {
     public GameObject itemPrefab; // Reference to the prefab for the item
     public GameObject highlightIcon;
-    private ToggleGroup toggle_group;
     private Toggle m_toggle;
 
     /// <summary>
