@@ -18,7 +18,7 @@ public class LoadSceneOnClick : MonoBehaviour, IPointerClickHandler
         {
             target_scene_index = min_level_index;
         }
-        else if(target_scene_index < 0) 
+        else if(target_scene_index < min_level_index) 
         { 
             target_scene_index = SceneManager.sceneCountInBuildSettings - 1;
         }
